@@ -106,11 +106,11 @@ namespace Configurator.Components
         /// </summary>
         private void GetAllControlData()
         {
-            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.EnableLineSpeedDefaultDrpm));
-            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.CurrentSpeedLimits));
-            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.VoltageSpeedLimits));
-            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.FrequencySpeedLimits));
-            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.EnableLineSpeedDrpm));
+            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.EnableLineSpeedLimits));
+            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.CurrentSpeedRangeLimits));
+            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.VoltageSpeedRangeLimits));
+            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.FrequencySpeedRangeLimits));
+            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.EnableLineSpeed));
             _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.CurrentSpeedRange));
             _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.VoltageSpeedRange));
             _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.FrequencySpeedRange));
@@ -200,7 +200,7 @@ namespace Configurator.Components
             _sender.SendMessage(_speedCommanderObject.SetEnableLineSpeed(speed));
             // Reads the value back so the field shows what the device stored, which can differ
             // from what was sent.
-            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.EnableLineSpeedDrpm));
+            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.EnableLineSpeed));
             _application.StatusMessage(StatusType.Info, "Set enable line speed");
         }
 
@@ -210,8 +210,8 @@ namespace Configurator.Components
         /// </summary>
         private void EnableLineSpeedReset_OnClick(object sender, EventArgs e)
         {            
-            _sender.SendMessage(_speedCommanderObject.SetDefault(SpeedCommanderObject.Attribute.EnableLineSpeedDrpm));
-            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.EnableLineSpeedDrpm));
+            _sender.SendMessage(_speedCommanderObject.SetDefault(SpeedCommanderObject.Attribute.EnableLineSpeed));
+            _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.EnableLineSpeed));
             _application.StatusMessage(StatusType.Info, "Reset enable line speed");
         }
 
@@ -248,7 +248,7 @@ namespace Configurator.Components
             };
 
             _sender.SendMessage(_speedCommanderObject.SetSpeedRange(
-                SpeedCommanderObject.InstanceAttributeSpeedRange.Current, speedRange));
+                SpeedCommanderObject.InstanceAttributeSpeedRange.CurrentSpeedRange, speedRange));
             // Read back so the fields show the range the device accepted.
             _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.CurrentSpeedRange));
             _application.StatusMessage(StatusType.Info, "Set current speed range");
@@ -307,7 +307,7 @@ namespace Configurator.Components
             };
 
             _sender.SendMessage(_speedCommanderObject.SetSpeedRange(
-                SpeedCommanderObject.InstanceAttributeSpeedRange.Voltage, speedRange));
+                SpeedCommanderObject.InstanceAttributeSpeedRange.VoltageSpeedRange, speedRange));
             _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.VoltageSpeedRange));
             _application.StatusMessage(StatusType.Info, "Set voltage speed range");
         }
@@ -363,7 +363,7 @@ namespace Configurator.Components
             };
 
             _sender.SendMessage(_speedCommanderObject.SetSpeedRange(
-                SpeedCommanderObject.InstanceAttributeSpeedRange.Frequency, speedRange));
+                SpeedCommanderObject.InstanceAttributeSpeedRange.FrequencySpeedRange, speedRange));
             _sender.SendMessage(_speedCommanderObject.Get(SpeedCommanderObject.Attribute.FrequencySpeedRange));
             _application.StatusMessage(StatusType.Info, "Set frequency speed range");
         }

@@ -131,7 +131,7 @@ namespace Configurator.Components
                 // window painting and input pumped, so clicks can run other handlers before the
                 // device reset is sent.
                 Thread.Sleep(10);
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
             }
             //Initiate a system reset
             _sender.SendMessage(_deviceObject.Reset());

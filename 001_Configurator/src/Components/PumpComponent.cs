@@ -50,7 +50,7 @@ namespace Configurator.Components
 
             _protocolObject = registry.GetProtocolObject<ProtocolObject>();
 
-            _features = new PumpFeatures(PumpType.Standard);
+            _features = new PumpFeatures(PumpType.Unknown);
         }
 
         protected override void OnVisibleChanged(EventArgs e)
@@ -76,7 +76,7 @@ namespace Configurator.Components
             else
             {
                 // Features are read at each connection because the connected pump decides which
-                // control inputs are offered; until then the standard pump's features apply.
+                // control inputs are offered; until then those of PumpType.Unknown (none) apply.
                 _features = _application.PumpFeatures;
                 GetAllControlData();
             }
@@ -91,8 +91,8 @@ namespace Configurator.Components
                 return;
             }
 
-            _sender.SendMessage(_pumpObject.Get(PumpObject.Attribute.ActiveFaults));
-            _sender.SendMessage(_pumpObject.Get(PumpObject.Attribute.ActiveControlInput));
+            _sender.SendMessage(_pumpObject.Get(PumpObject.Attribute.Faults));
+            _sender.SendMessage(_pumpObject.Get(PumpObject.Attribute.ControlInput));
         }
 
         public void ProtocolObjectUpdated(IProtocolObject protocolObject, byte attribute)
@@ -117,7 +117,7 @@ namespace Configurator.Components
                 // Only the attribute that changed is applied, so an acceleration reply does not
                 // overwrite the deceleration display.
                 if (attribute == (byte)MotorObject.Attribute.Acceleration) UpdateAcceleration(motor.AccelerationRpmS);
-                else if (attribute == (byte)MotorObject.Attribute.Decceleration) UpdateDeceleration(motor.DecelerationRpmS);
+                else if (attribute == (byte)MotorObject.Attribute.Deceleration) UpdateDeceleration(motor.DecelerationRpmS);
             }
         }
 
@@ -136,9 +136,9 @@ namespace Configurator.Components
             // cannot find the input to preselect.
             AddControlInputItems();
             _sender.SendMessage(_pumpObject.Get(PumpObject.Attribute.MaximumApplicationSpeed));
-            _sender.SendMessage(_pumpObject.Get(PumpObject.Attribute.ActiveControlInput));
+            _sender.SendMessage(_pumpObject.Get(PumpObject.Attribute.ControlInput));
             _sender.SendMessage(_motorObject.Get(MotorObject.Attribute.Acceleration));
-            _sender.SendMessage(_motorObject.Get(MotorObject.Attribute.Decceleration));
+            _sender.SendMessage(_motorObject.Get(MotorObject.Attribute.Deceleration));
         }
 
         #region Faults
@@ -184,25 +184,25 @@ namespace Configurator.Components
 
         private void AddControlInputItems()
         {
-            // None and RemotePanel are always offered; the analog and communication inputs appear
+            // None and Application are always offered; the analog and network inputs appear
             // only when the pump reports those features.
             lstControlInputChange.Items.Clear();
             lstControlInputChange.Items.Add(PumpControlInput.None);
 
             if (_features.Analog)
             {
-                lstControlInputChange.Items.Add(PumpControlInput.Analog4_20);
-                lstControlInputChange.Items.Add(PumpControlInput.AnalogOffset4_20);
-                lstControlInputChange.Items.Add(PumpControlInput.Analog0_10);
-                lstControlInputChange.Items.Add(PumpControlInput.AnalogOffset0_10);
+                lstControlInputChange.Items.Add(PumpControlInput.EnableLine);
+                lstControlInputChange.Items.Add(PumpControlInput.Voltage);
+                lstControlInputChange.Items.Add(PumpControlInput.Current);
+                lstControlInputChange.Items.Add(PumpControlInput.Frequency);
             }
 
             if (_features.Network)
             {
-                lstControlInputChange.Items.Add(PumpControlInput.Communication);
+                lstControlInputChange.Items.Add(PumpControlInput.Network);
             }
 
-            lstControlInputChange.Items.Add(PumpControlInput.RemotePanel);
+            lstControlInputChange.Items.Add(PumpControlInput.Application);
         }
 
         private void UpdateControlInput(PumpObject obj)
@@ -273,9 +273,9 @@ namespace Configurator.Components
             // further digits are truncated toward zero.
             var value = (int)(txtApplicationSpeed.Value * 10);
             _sender.SendMessage(_pumpObject.SetApplicationSpeed(value));
-            // Setting the speed also switches the control input to the remote panel, and the
+            // Setting the speed also switches the control input to Application, and the
             // maximum is requested again to refresh the displayed limits.
-            _sender.SendMessage(_pumpObject.SetControlInput(PumpControlInput.RemotePanel));
+            _sender.SendMessage(_pumpObject.SetControlInput(PumpControlInput.Application));
             _sender.SendMessage(_pumpObject.Get(PumpObject.Attribute.MaximumApplicationSpeed));
         }
 
@@ -326,7 +326,7 @@ namespace Configurator.Components
             var decelerationRpm = (float)txtSetDecel.Value;
 
             _sender.SendMessage(_motorObject.SetDeceleration(decelerationRpm));
-            _sender.SendMessage(_motorObject.Get(MotorObject.Attribute.Decceleration));
+            _sender.SendMessage(_motorObject.Get(MotorObject.Attribute.Deceleration));
         }
     }
 }

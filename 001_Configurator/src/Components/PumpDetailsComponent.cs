@@ -122,12 +122,12 @@ namespace Configurator.Components
             
             _sender.SendMessage(_busVoltageObject.Get(BusVoltageObject.Attribute.Range));
 
-            _sender.SendMessage(_deviceObject.Get(DeviceObject.ClassAttribute.Revision));
-            _sender.SendMessage(_deviceObject.Get(DeviceObject.ClassAttribute.DeviceType));
+            _sender.SendMessage(_deviceObject.Get(DeviceObject.ClassAttribute.ApplicationVersion));
+            _sender.SendMessage(_deviceObject.Get(DeviceObject.ClassAttribute.Type));
 
             _sender.SendMessage(_oemDeviceObject.GetAll());
 
-            _sender.SendMessage(_pumpObject.Get(Configurator.Core.Protocol.Objects.Pump.PumpObject.Attribute.CoverState));
+            _sender.SendMessage(_pumpObject.Get(Configurator.Core.Protocol.Objects.Pump.PumpObject.Attribute.CoverStatus));
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Configurator.Components
             _sender.SendMessage(_motorObject.Get(MotorObject.Attribute.ActualSpeed));
             // Cover state is polled here as well as requested once on connect, so opening or
             // closing the cover shows up without reconnecting.
-            _sender.SendMessage(_pumpObject.Get(Configurator.Core.Protocol.Objects.Pump.PumpObject.Attribute.CoverState));
+            _sender.SendMessage(_pumpObject.Get(Configurator.Core.Protocol.Objects.Pump.PumpObject.Attribute.CoverStatus));
         }
 
         /// <summary>

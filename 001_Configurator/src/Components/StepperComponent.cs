@@ -105,14 +105,14 @@ namespace Configurator.Components
             // disconnect.
             AddStepperItems();
 
-            _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.StepperMode));
+            _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.StepperOperationMode));
             _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.Acceleration));
             _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.Deceleration));
             // The device answers in request order, so the torque list is filled before the index
             // arrives; UpdateTorqueIndex returns early when TorqueTargets is empty, so swapping
             // these two requests would leave the active index unshown.
             _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.TorqueTargets)); // It needs to be read before the index so the dialog is built
-            _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.TorqueTargetIndex));
+            _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.TorqueIndex));
         }
 
         private void AddStepperItems()
@@ -122,7 +122,7 @@ namespace Configurator.Components
             lstStepperMode.Items.AddRange(new object[]
             {
                 StepperOperationMode.Current,
-                StepperOperationMode.Halt
+                StepperOperationMode.Voltage
             });
 
             lstStepperMode.SelectedIndex = 0;
@@ -138,7 +138,7 @@ namespace Configurator.Components
                 _sender.SendMessage(_motorStepperObject.SetStepperOperationMode(mode));
                 // Each set is followed by a read of the same attribute so the active value shown
                 // comes from the device rather than the request.
-                _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.StepperMode));
+                _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.StepperOperationMode));
                 _application.StatusMessage(StatusType.Info, "Stepper mode set");
             }
         }
@@ -170,7 +170,7 @@ namespace Configurator.Components
             }
 
             _sender.SendMessage(_motorStepperObject.SetTorqueIndex((byte)set));
-            _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.TorqueTargetIndex));
+            _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.TorqueIndex));
         }
 
         private void UpdateStepperMode(StepperOperationMode mode)

@@ -141,7 +141,7 @@ namespace Configurator.Components
             txtLogEntries.Clear();
             _application.StatusMessage(StatusType.Info, "Log cleared");
             // Requesting an entry right after clearing shows whatever the pump still reports.
-            _sender.SendMessage(_loggingObject.Get(LoggingObject.Attribute.LogEntry));
+            _sender.SendMessage(_loggingObject.Get(LoggingObject.Attribute.FirstEntry));
         }
 
         private void btnRefreshLog_Click(object sender, EventArgs e)
@@ -151,7 +151,7 @@ namespace Configurator.Components
             btnRefreshLog.Enabled = false;
             txtLogEntries.Clear();
             _application.StatusMessage(StatusType.Info, "Updating log..");
-            _sender.SendMessage(_loggingObject.Get(LoggingObject.Attribute.LogEntry));
+            _sender.SendMessage(_loggingObject.Get(LoggingObject.Attribute.FirstEntry));
         }
 
         #endregion
@@ -164,7 +164,7 @@ namespace Configurator.Components
             if (!string.IsNullOrEmpty(obj.LogEntry))
             {
                 txtLogEntries.AppendText(FormatLogEntry(obj.LogEntry));
-                _sender.SendMessage(_loggingObject.Get(LoggingObject.Attribute.NumberOfLogEntries));
+                _sender.SendMessage(_loggingObject.Get(LoggingObject.Attribute.NextEntry));
             }
             else
             {

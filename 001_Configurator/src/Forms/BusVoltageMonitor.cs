@@ -49,7 +49,7 @@ namespace Configurator.Forms
                 // Calls the handler directly so the device and the timer are brought back in line
                 // with the checkbox after a reconnect.
                 cbEnable_CheckedChanged(this, null);
-                _sender.SendMessage(_analogMonitorObject.Get(AnalogMonitorObject.Attribute.Enable));
+                _sender.SendMessage(_analogMonitorObject.Get(AnalogMonitorObject.Attribute.BusVoltageEnable));
             }
         }
         public void ProtocolObjectUpdated(IProtocolObject protocolObject, byte attribute)
@@ -75,16 +75,16 @@ namespace Configurator.Forms
                 // Sends the checkbox state as it stands. If the box was checked, the uncheck below
                 // raises cbEnable_CheckedChanged, which sends a disable and stops the timer again.
                 // If it was already clear, no event fires.
-                _sender.SendMessage(_analogMonitorObject.SetEnable(AnalogMonitorObject.Attribute.Enable, cbEnable.Checked));
-                _sender.SendMessage(_analogMonitorObject.Get(AnalogMonitorObject.Attribute.Enable));
+                _sender.SendMessage(_analogMonitorObject.SetEnable(AnalogMonitorObject.Attribute.BusVoltageEnable, cbEnable.Checked));
+                _sender.SendMessage(_analogMonitorObject.Get(AnalogMonitorObject.Attribute.BusVoltageEnable));
                 cbEnable.Checked = false;
             }
         }
 
         private void cbEnable_CheckedChanged(object sender, EventArgs e)
         {
-            _sender.SendMessage(_analogMonitorObject.SetEnable(AnalogMonitorObject.Attribute.Enable, cbEnable.Checked));
-            _sender.SendMessage(_analogMonitorObject.Get(AnalogMonitorObject.Attribute.Enable));
+            _sender.SendMessage(_analogMonitorObject.SetEnable(AnalogMonitorObject.Attribute.BusVoltageEnable, cbEnable.Checked));
+            _sender.SendMessage(_analogMonitorObject.Get(AnalogMonitorObject.Attribute.BusVoltageEnable));
             if (cbEnable.Checked)
             {
                 _timer.Start();
@@ -100,7 +100,7 @@ namespace Configurator.Forms
         /// </summary>
         private void _timer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            _sender.SendMessage(_analogMonitorObject.Get(AnalogMonitorObject.Attribute.Sample));
+            _sender.SendMessage(_analogMonitorObject.Get(AnalogMonitorObject.Attribute.BusVoltage));
         }
     }
 

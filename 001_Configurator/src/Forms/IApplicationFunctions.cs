@@ -1,3 +1,5 @@
+using Configurator.Core.Protocol.Objects.Device;
+
 namespace Configurator.Forms;
 
 public interface IApplicationFunctions {
@@ -14,12 +16,20 @@ public enum StatusType {
 }
 
 /// <summary>
-/// All fields are readonly and no constructor is shown, so a default instance reports every feature
-/// as false.
+/// All fields are readonly and set from the pump type, so a default instance, like one made for
+/// PumpType.Unknown, reports every feature as false.
 /// </summary>
 public readonly struct PumpFeatures {
     public readonly bool Bldc;
     public readonly bool Stepper;
     public readonly bool Analog;
     public readonly bool Network;
+
+    public PumpFeatures (PumpType pumpType) {
+        var name = pumpType.ToString ();
+        Bldc = name.StartsWith ("Bldc");
+        Stepper = name.StartsWith ("Stepper");
+        Analog = name.Contains ("Analog");
+        Network = name.Contains ("Network");
+    }
 }

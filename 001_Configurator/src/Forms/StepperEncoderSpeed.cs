@@ -86,7 +86,7 @@ namespace Configurator.Forms
         {
             // _sender and _stepperMonitorObject are set in Initialise, which must run before
             // Enable is checked.
-            _sender.SendMessage(_stepperMonitorObject.Get(StepperMonitorObject.Attribute.SpeedData));
+            _sender.SendMessage(_stepperMonitorObject.Get(StepperMonitorObject.Attribute.Speeds));
         }
 
         private void cbEnable_CheckedChanged(object sender, EventArgs e)
