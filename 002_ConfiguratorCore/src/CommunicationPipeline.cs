@@ -122,6 +122,7 @@ namespace Configurator.Core
             }
             var encoded = _transport.Pack(payload);
             _portDriver.TransmitData(encoded);
+            MessageActivity?.Invoke(MessageDirection.Sent);
             _log.Debug("SendMessage: Transmitted data: {data}", encoded.Format());
             // TransmittedCount counts encoded bytes including framing, while
             // TransmittedPayloadCount counts only the raw payload, and ToString uses the
@@ -205,10 +206,9 @@ namespace Configurator.Core
                 }
 
                 var sent = entry.Sent;
-                // Replies of type Reserved carry no class fields of their own on the wire only
-                // when the sent message had them, so the sent message's Object, Instance,
-                // Attribute and Operation are copied onto the reply.
-                if (sent.Type == MessageType.Reserved)
+                // Replies carry no class fields of their own on the wire, so the sent request's
+                // Object, Instance, Attribute and Operation are copied onto the reply.
+                if (sent.Type == MessageType.Request)
                 {
                     message.Object = sent.Object;
                     message.Instance = sent.Instance;
@@ -218,6 +218,7 @@ namespace Configurator.Core
 
                 entry.Received = message;
                 messages.Add(entry);
+                MessageActivity?.Invoke(MessageDirection.Received);
                 // Only a final response releases the entry. Otherwise it stays until the
                 // one-second expiry.
                 if (entry.Received.FinalResponse())

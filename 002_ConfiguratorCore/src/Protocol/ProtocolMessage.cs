@@ -4,7 +4,7 @@ namespace Configurator.Core.Protocol
 {
     /// <summary>
     /// Wire layout is Id, Type, then a status byte for AckStatus or NakStatus, the class fields for
-    /// Reserved, and an optional size-prefixed data block.
+    /// Request, and an optional size-prefixed data block.
     /// </summary>
     public class ProtocolMessage
     {
@@ -171,7 +171,7 @@ namespace Configurator.Core.Protocol
 
         private UnpackResult ReadClass(DataStreamReader stream)
         {
-            if (Type != MessageType.Reserved)
+            if (Type != MessageType.Request)
             {
                 return UnpackResult.Valid;
             }
@@ -273,8 +273,7 @@ namespace Configurator.Core.Protocol
 
         private PackResult WriteType(DataStreamWriter stream)
         {
-            // A Reserved type can be unpacked but never packed, so WriteClass never writes under
-            // Pack.
+            // A Reserved type can be unpacked but never packed.
             if (Type == MessageType.Reserved)
             {
                 return PackResult.InvalidType;
@@ -302,7 +301,7 @@ namespace Configurator.Core.Protocol
 
         private PackResult WriteClass(DataStreamWriter stream)
         {
-            if (Type != MessageType.Reserved)
+            if (Type != MessageType.Request)
             {
                 return PackResult.Success;
             }
