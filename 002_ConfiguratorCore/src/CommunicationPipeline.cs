@@ -56,11 +56,29 @@ namespace Configurator.Core
         }
 
         /// <summary>
-        /// Runs on a timer thread every millisecond while connected. A message that fails with
+        /// Runs on a timer thread every millisecond while connected, one pass at a time, since
+        /// overlapping passes would hand out the same message ID twice. A message that fails with
         /// Failed or FailedToGetMessageId goes back to the tail of the queue, and the pass stops so
         /// it is retried on the next tick. A message that fails with PackFailure is dropped.
         /// </summary>
         private void OutgoingMessageTimerCallback(object state)
+        {
+            if (!Monitor.TryEnter(_sendLock))
+            {
+                return;
+            }
+
+            try
+            {
+                SendQueuedMessages();
+            }
+            finally
+            {
+                Monitor.Exit(_sendLock);
+            }
+        }
+
+        private void SendQueuedMessages()
         {
             while (_outgoingMessages.TryDequeue(out var message))
             {
@@ -255,6 +273,7 @@ namespace Configurator.Core
         private readonly Action _receivedData;
         private readonly ConcurrentQueue<ProtocolMessage> _outgoingMessages;
         private readonly Timer _timer;
+        private readonly object _sendLock = new object();
     }
 
     public class CommunicationStatistics
