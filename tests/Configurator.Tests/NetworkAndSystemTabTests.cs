@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
@@ -93,17 +94,34 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void AdminPageLinkFollowsThePumpAddress()
+        public void AdminPageLinkOpensThePumpAddress()
         {
-            using (var pump = new PumpPort(Port, PumpType.BldcNetwork))
-            using (var window = new Window())
+            var bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "configurator-open-" + Guid.NewGuid())).FullName;
+            var opened = Path.Combine(bin, "opened");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), $"#!/bin/sh\necho \"$1\" > {opened}\n");
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("chmod", "+x " + Path.Combine(bin, "xdg-open")) { UseShellExecute = false }).WaitForExit();
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
             {
-                window.Connect(Port);
-                window.ShowTab("tabNetwork");
-                Window.WaitFor(() => window.Text("lnkAnybus") == "http://127.0.0.10");
+                using (var pump = new PumpPort(Port, PumpType.BldcNetwork))
+                using (var window = new Window())
+                {
+                    pump.Pump.Current.IpAddress = Address("127.0.0.42");
+                    window.Connect(Port);
+                    window.ShowTab("tabNetwork");
+                    Window.WaitFor(() => window.Text("lnkAnybus") == "http://127.0.0.42");
 
-                pump.Pump.Current.IpAddress = Address("127.0.0.42");
-                Window.WaitFor(() => window.Text("lnkAnybus") == "http://127.0.0.42");
+                    window.ClickControl("lnkAnybus");
+
+                    Window.WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).Trim() != "");
+                    Assert.Equal("http://127.0.0.42", File.ReadAllText(opened).Trim());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(bin, true);
             }
         }
 
