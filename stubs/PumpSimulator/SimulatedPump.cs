@@ -71,6 +71,20 @@ namespace PumpSimulator
         public double ActualSpeedDrpm { get; private set; }
         public List<string> Log { get; } = new List<string>();
 
+        /// <summary>
+        /// A copy of the log, safe to take while requests are being answered.
+        /// </summary>
+        public string[] LogEntries
+        {
+            get
+            {
+                lock (_attributes)
+                {
+                    return Log.ToArray();
+                }
+            }
+        }
+
         public SimulatedPump(PumpType pumpType)
         {
             PumpType = pumpType;

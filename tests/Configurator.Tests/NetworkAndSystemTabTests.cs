@@ -87,9 +87,9 @@ namespace Configurator.Tests
                 Window.ConfirmNextDialog();
                 window.Click("btnFactoryReset");
 
-                Window.WaitFor(() => pump.Pump.Log.Any(e => e.EndsWith(":Device reset")));
+                Window.WaitFor(() => pump.Pump.LogEntries.Any(e => e.EndsWith(":Device reset")));
                 Assert.Equal(Address("127.0.0.10"), pump.Pump.Current.IpAddress);
-                Assert.Contains(pump.Pump.Log, e => e.EndsWith(":IP configuration reset"));
+                Assert.Contains(pump.Pump.LogEntries, e => e.EndsWith(":IP configuration reset"));
             }
         }
 
@@ -158,7 +158,7 @@ namespace Configurator.Tests
                 window.Click("btnReset");
 
                 Assert.Equal("Reset device", window.Status);
-                Window.WaitFor(() => pump.Pump.Log.Any(e => e.EndsWith(":Device reset")));
+                Window.WaitFor(() => pump.Pump.LogEntries.Any(e => e.EndsWith(":Device reset")));
                 Assert.False(pump.Pump.SessionActive);
             }
         }
@@ -178,7 +178,7 @@ namespace Configurator.Tests
                 Window.WaitFor(() => refresh.Enabled);
 
                 var lines = log.Lines.Where(l => l != "").ToArray();
-                Assert.Equal(pump.Pump.Log.Count, lines.Length);
+                Assert.Equal(pump.Pump.LogEntries.Length, lines.Length);
                 Assert.Matches(@"^00h:00m:\d\ds:\d{3}ms:Power up$", lines[0]);
                 Assert.EndsWith("ms:Session started, keep-alive 2000 ms", lines[1]);
 
@@ -187,7 +187,7 @@ namespace Configurator.Tests
 
                 Assert.Equal("Log cleared", window.Status);
                 Assert.Equal("", log.Text);
-                Window.WaitFor(() => pump.Pump.Log.Count == 0);
+                Window.WaitFor(() => pump.Pump.LogEntries.Length == 0);
             }
         }
 
