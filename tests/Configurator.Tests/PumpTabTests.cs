@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Configurator.Core.Protocol.Objects.Device;
 using Configurator.Core.Protocol.Objects.Pump;
