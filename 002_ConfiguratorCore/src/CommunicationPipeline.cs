@@ -107,9 +107,12 @@ namespace Configurator.Core
             {
                 // Entries older than one second are dropped even if no final reply arrived, which
                 // frees their IDs for reuse. The list is also touched from GetMessages on another
-                // thread, so an exception here is treated as a transient failure and the message
-                // is retried.
-                _sentMessages.RemoveAll(e => e.SentTime < DateTime.Now.Subtract(_messageExpiry));
+                // thread, so each use takes its lock; an exception here is treated as a transient
+                // failure and the message is retried.
+                lock (_sentMessages)
+                {
+                    _sentMessages.RemoveAll(e => e.SentTime < DateTime.Now.Subtract(_messageExpiry));
+                }
             }
             catch
             {
@@ -131,7 +134,10 @@ namespace Configurator.Core
                 return SendMessageResult.PackFailure;
             }
 
-            _sentMessages.Add(new MessageEntry(message));
+            lock (_sentMessages)
+            {
+                _sentMessages.Add(new MessageEntry(message));
+            }
             // The sync marker goes out only before the first message after Connect, because
             // Connect resets the counter to zero.
             if (_messageSentCount++ == 0)
@@ -160,7 +166,10 @@ namespace Configurator.Core
             IEnumerable<byte> sentIdList;
             try
             {
-                sentIdList = _sentMessages.Select(m => m.Sent.Id).ToArray();
+                lock (_sentMessages)
+                {
+                    sentIdList = _sentMessages.Select(m => m.Sent.Id).ToArray();
+                }
             }
             catch
             {
@@ -216,7 +225,11 @@ namespace Configurator.Core
                 _log.Info("GetMessages: Received message: {message}, payload: {payload}", message.Format(), payload.Format());
                 // The match is by ID only, so a reply arriving after its entry expired and its ID
                 // was reused would attach to the newer message.
-                var entry = _sentMessages.FirstOrDefault(e => e.Sent.Id == message.Id);
+                MessageEntry entry;
+                lock (_sentMessages)
+                {
+                    entry = _sentMessages.FirstOrDefault(e => e.Sent.Id == message.Id);
+                }
                 if (entry == null)
                 {
                     _log.Warn("GetMessages: Failed to match received message with a sent message, id: {id}", message.Id);
@@ -241,7 +254,10 @@ namespace Configurator.Core
                 // one-second expiry.
                 if (entry.Received.FinalResponse())
                 {
-                    _sentMessages.Remove(entry);
+                    lock (_sentMessages)
+                    {
+                        _sentMessages.Remove(entry);
+                    }
                 }
             }
 

@@ -38,6 +38,7 @@ namespace Configurator.Tests
             yield return new object[] { "Network reply to a Set", new NetworkObject(), Reply(new NetworkObject().SetIpConfig(false, System.Net.IPAddress.Any, System.Net.IPAddress.Any, System.Net.IPAddress.Any), new byte[24]), false };
             yield return new object[] { "Keep-alive reply", new ProtocolObject(), Reply(new ProtocolObject().GetKeepAlive()), false };
             yield return new object[] { "Log cleared", new LoggingObject(), Reply(new LoggingObject().ClearLog()), true };
+            yield return new object[] { "Stepper mode with a Nak", new MotorStepperObject(), new ProtocolMessage { Type = MessageType.NakStatus, Attribute = (byte)MotorStepperObject.Attribute.StepperOperationMode, Data = new byte[1] }, false };
             yield return new object[] { "Torque targets empty", new MotorStepperObject(), Reply(new MotorStepperObject().Get(MotorStepperObject.Attribute.TorqueTargets)), false };
         }
 
@@ -46,6 +47,27 @@ namespace Configurator.Tests
         public void ObjectsReadOnlyTheRepliesTheyDecode(string reply, IProtocolObject protocolObject, ProtocolMessage message, bool read)
         {
             Assert.True(read == protocolObject.Read(message), reply);
+        }
+
+        private sealed class Updates : IProtocolObjectObserver
+        {
+            public List<byte> Attributes { get; } = new List<byte>();
+
+            public void ProtocolObjectUpdated(IProtocolObject protocolObject, byte attribute) => Attributes.Add(attribute);
+        }
+
+        [Theory]
+        [InlineData(BldcSpeedPidObject.Attribute.Params)]
+        [InlineData(BldcSpeedPidObject.Attribute.Values)]
+        public void PidRepliesAreReportedUnderTheirOwnAttribute(BldcSpeedPidObject.Attribute attribute)
+        {
+            var pid = new BldcSpeedPidObject();
+            var updates = new Updates();
+            pid.RegisterObserver(updates);
+
+            Assert.True(pid.Read(Reply(pid.Get(attribute), new byte[14])));
+
+            Assert.Equal(new[] { (byte)attribute }, updates.Attributes.ToArray());
         }
 
         [Fact]

@@ -112,9 +112,9 @@ namespace Configurator.Core.Protocol.Objects.Motor
 
         private bool ReadMinimumSamplePeriodMs(DataStreamReader stream)
         {
-            // A payload of 4 bytes, or any multiple of 4, passes this check; only the first value
-            // is used.
-            if (stream.SizeRemaining % Marshal.SizeOf(typeof(uint)) != 0)
+            // A payload of 4 bytes, or any non-zero multiple of 4, passes this check; only the
+            // first value is used.
+            if (stream.SizeRemaining == 0 || stream.SizeRemaining % Marshal.SizeOf(typeof(uint)) != 0)
             {
                 return false;
             }

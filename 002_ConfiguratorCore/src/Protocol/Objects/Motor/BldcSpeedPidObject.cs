@@ -170,9 +170,9 @@ namespace Configurator.Core.Protocol.Objects.Motor
         /// </summary>
         private bool ReadParams(DataStreamReader stream)
         {
-            // The check only requires a whole multiple of the 14-byte struct size, so 28 bytes
-            // passes too; only the first set is read and any later ones are ignored.
-            if (stream.SizeRemaining % Marshal.SizeOf(typeof(BldcSpeedPid)) != 0)
+            // The check requires a non-empty whole multiple of the 14-byte struct size, so 28
+            // bytes passes too; only the first set is read and any later ones are ignored.
+            if (stream.SizeRemaining == 0 || stream.SizeRemaining % Marshal.SizeOf(typeof(BldcSpeedPid)) != 0)
             {
                 return false;
             }
@@ -200,8 +200,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
             pid.MaxCurrent = u16;
 
             BldcSpeedPidParams = pid;
-            // Observers are notified with attribute 0, the Enable code, not with the Params code.
-            RaiseUpdated(0);
+            RaiseUpdated((byte)Attribute.Params);
 
             return true;
         }
@@ -243,9 +242,8 @@ namespace Configurator.Core.Protocol.Objects.Motor
                 ValuesData.Add(values);
             }
 
-            // Observers are notified with attribute 0 here as well, including when no samples were
-            // received.
-            RaiseUpdated(0);
+            // Observers are notified with the Values code, including when no samples were received.
+            RaiseUpdated((byte)Attribute.Values);
 
             return true;
         }

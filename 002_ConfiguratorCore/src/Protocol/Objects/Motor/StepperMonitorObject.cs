@@ -65,9 +65,9 @@ namespace Configurator.Core.Protocol.Objects.Motor
 
         private bool ReadSpeedData(DataStreamReader stream)
         {
-            // The check allows any whole multiple of 4 bytes, including zero; only the first
+            // The check allows any non-empty whole multiple of 4 bytes; only the first
             // target/actual pair is read.
-            if (stream.SizeRemaining % Marshal.SizeOf(typeof(StepperMonitorSpeed)) != 0)
+            if (stream.SizeRemaining == 0 || stream.SizeRemaining % Marshal.SizeOf(typeof(StepperMonitorSpeed)) != 0)
             {
                 return false;
             }
