@@ -119,6 +119,13 @@ namespace Configurator.Tests
                 Window.WaitFor(() => window.Text("lblAccelValue") == "800" && window.Text("lblDecelValue") == "900");
                 Assert.Equal(800f, stepper.Pump.Current.AccelerationRpmS);
                 Assert.Equal(900f, stepper.Pump.Current.DecelerationRpmS);
+
+                // A reading outside the spinner's range is still shown; the spinner stops at its limit.
+                stepper.Pump.Current.AccelerationRpmS = 6000;
+                stepper.Pump.Current.DecelerationRpmS = -20;
+                window.Click("btnRefresh");
+                Window.WaitFor(() => window.Text("lblAccelValue") == "6000" && window.Text("lblDecelValue") == "-20");
+                Assert.Equal(window.Find<NumericUpDown>("txtSetAccel").Maximum, window.Find<NumericUpDown>("txtSetAccel").Value);
             }
         }
 

@@ -168,6 +168,16 @@ namespace Configurator.Components
             lblCurrentInputLimitMax.Text = "";
             lblVoltageInputLimitMin.Text = "";
             lblVoltageInputLimitMax.Text = "";
+            lblFrequencyInputLimitMin.Text = "";
+            lblFrequencyInputLimitMax.Text = "";
+            lblCurrentSpeedLimitMin.Text = "";
+            lblCurrentSpeedLimitMax.Text = "";
+            lblVoltageSpeedLimitMin.Text = "";
+            lblVoltageSpeedLimitMax.Text = "";
+            lblFrequencySpeedLimitMin.Text = "";
+            lblFrequencySpeedLimitMax.Text = "";
+            lblEnableLineLowerValue.Text = "";
+            lblEnableLineUpperValue.Text = "";
             txtCurrentInputMin.Text = "";
             txtCurrentInputMax.Text = "";
             txtCurrentSpeedMin.Text = "";

@@ -125,14 +125,16 @@ namespace Configurator.Components
             //Reset the IP configuration
             _sender.SendMessage(_networkObject.ResetIp());
             //Wait a short time for the IP settings to be applied
+            btnFactoryReset.Enabled = btnEdit.Enabled = false;
             for (int i = 0; i < 200; i++)
             {
                 // Blocks the UI thread for about 2 seconds (200 x 10 ms) while DoEvents keeps the
-                // window painting and input pumped, so clicks can run other handlers before the
-                // device reset is sent.
+                // window painting and input pumped; Factory Reset and Edit are disabled meanwhile
+                // so no second reset or new IP settings come before the device reset is sent.
                 Thread.Sleep(10);
                 System.Windows.Forms.Application.DoEvents();
             }
+            btnFactoryReset.Enabled = btnEdit.Enabled = true;
             //Initiate a system reset
             _sender.SendMessage(_deviceObject.Reset());
             _application.StatusMessage(StatusType.Info, "Reset IP configuration");

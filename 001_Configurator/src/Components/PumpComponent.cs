@@ -298,9 +298,9 @@ namespace Configurator.Components
             if (celerationValue == 0) celerationValue = (int)txtSetAccel.Minimum;
 
             lblAccelValue.Text = celerationValue.ToString();
-            // Rounding keeps the value whole, but a reading above the spinner maximum of 5000
-            // would still throw here.
-            txtSetAccel.Value = celerationValue;
+            // The label shows the reading as it is; the spinner takes it within its range, since
+            // a value outside Minimum..Maximum would throw.
+            txtSetAccel.Value = Math.Max(txtSetAccel.Minimum, Math.Min(txtSetAccel.Maximum, celerationValue));
         }
         private void UpdateDeceleration(float decelerationRpmS)
         {
@@ -311,7 +311,7 @@ namespace Configurator.Components
             if (celerationValue == 0) celerationValue = (int)txtSetDecel.Minimum;
 
             lblDecelValue.Text = celerationValue.ToString();
-            txtSetDecel.Value = celerationValue;
+            txtSetDecel.Value = Math.Max(txtSetDecel.Minimum, Math.Min(txtSetDecel.Maximum, celerationValue));
         }
 
         private void BtnSetAccel_Click(object sender, EventArgs e)

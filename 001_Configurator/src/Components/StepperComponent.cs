@@ -127,7 +127,7 @@ namespace Configurator.Components
 
             lstStepperMode.SelectedIndex = 0;
             // This is overwritten by UpdateStepperMode once the mode reply arrives.
-            btnStepperModeSet.Enabled = _motorStepperObject.MotorIsRunning;
+            btnStepperModeSet.Enabled = !_motorStepperObject.MotorIsRunning;
         }
 
         private void StepperModeSet_OnClick(object sender, EventArgs e)
