@@ -329,11 +329,11 @@ namespace Configurator.Core.Protocol
         {
             // Empty data writes no size field, matching ReadData treating an exhausted stream as
             // no data.
-            if (Size == 0)
+            if (Data.Length == 0)
             {
                 return PackResult.Success;
             }
-            if (Size > MaximumDataSize)
+            if (Data.Length > MaximumDataSize)
             {
                 return PackResult.InvalidSize;
             }
