@@ -29,7 +29,7 @@ namespace Configurator.Core.Protocol.Objects
         public ProtocolMessage SetStartSession(bool active, ushort keepAlivePeriodMs = 0)
         {
             var message = Build((byte)Attribute.StartSession, MessageOperation.Set);
-            var stream = new DataStreamWriter(1280);
+            var stream = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
             stream.WriteBool(active);
             stream.WriteUInt16(keepAlivePeriodMs);
             message.Data = stream.Data;

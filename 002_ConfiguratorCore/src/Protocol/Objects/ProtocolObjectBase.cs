@@ -86,7 +86,7 @@ namespace Configurator.Core.Protocol.Objects {
                 Attribute = attributeId,
                 Operation = MessageOperation.Subscribe
             };
-            var stream = new DataStreamWriter(1280);
+            var stream = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
 
             stream.WriteUInt16(periodMs);
             stream.WriteBool(onChange);

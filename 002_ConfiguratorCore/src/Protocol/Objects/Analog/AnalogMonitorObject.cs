@@ -57,7 +57,7 @@ namespace Configurator.Core.Protocol.Objects.Analog
         {
             var msg = Build((byte)attribute, MessageOperation.Set);
 
-            var writer = new DataStreamWriter(1280);
+            var writer = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
             writer.WriteBool(enable);
             msg.Data = writer.Data;
 

@@ -34,7 +34,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
         public ProtocolMessage SetEnable(bool enable)
         {
             var message = Build((byte)Attribute.Enable, MessageOperation.Set);
-            var stream = new DataStreamWriter(1280);
+            var stream = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
 
             stream.WriteBool(enable);
             message.Data = stream.Data;

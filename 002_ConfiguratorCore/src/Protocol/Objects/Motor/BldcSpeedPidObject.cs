@@ -78,7 +78,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
         {
             var msg = Build((byte)Attribute.Enable, MessageOperation.Set);
             
-            var writer = new DataStreamWriter(1280);
+            var writer = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
             writer.WriteBool(enable);
             msg.Data = writer.Data;
             
@@ -95,7 +95,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
             // The field order written here must match the order ReadParams reads back.
             var msg = Build((byte)Attribute.Params, MessageOperation.Set);
             
-            var writer = new DataStreamWriter(1280);
+            var writer = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
             writer.WriteInt16(pid.KpGain);
             writer.WriteUInt16(pid.KpDivisor);
             writer.WriteInt16(pid.KiGain);

@@ -133,7 +133,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
         {
             var message = Build((byte)Attribute.Acceleration, MessageOperation.Set);
             
-            var writer = new DataStreamWriter(1280);
+            var writer = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
             
             writer.WriteFloat(accelerationRpmS);
             
@@ -146,7 +146,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
         {
             var message = Build((byte)Attribute.Deceleration, MessageOperation.Set);
             
-            var writer = new DataStreamWriter(1280);
+            var writer = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
             
             writer.WriteFloat(decelerationRpmS);
             

@@ -226,7 +226,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
         {
             var message = Build((byte) Attribute.StepperOperationMode, MessageOperation.Set);
             
-            var writer = new DataStreamWriter(1280);
+            var writer = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
 
             writer.WriteUInt8Enum(mode);
             
@@ -239,7 +239,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
         {
             var message = Build((byte)Attribute.Acceleration, MessageOperation.Set);
             
-            var writer = new DataStreamWriter(1280);
+            var writer = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
             
             writer.WriteFloat(accelerationRpmS);
             
@@ -252,7 +252,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
         {
             var message = Build((byte)Attribute.Deceleration, MessageOperation.Set);
             
-            var writer = new DataStreamWriter(1280);
+            var writer = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
             
             writer.WriteFloat(decelerationRpmS);
             
@@ -268,7 +268,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
         {
             var message = Build((byte)Attribute.TorqueIndex, MessageOperation.Set);
             
-            var writer = new DataStreamWriter(1280);
+            var writer = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
             
             writer.WriteUInt8(index);
             

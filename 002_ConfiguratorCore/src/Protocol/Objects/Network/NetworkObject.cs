@@ -60,7 +60,7 @@ namespace Configurator.Core.Protocol.Objects.Network
         public ProtocolMessage SetIpConfig(bool dhcpEnabled, IPAddress ipAddress, IPAddress ipSubnetMask, IPAddress ipGatewayAddress)
         {
             var message = Build((byte)InstanceAttribute.IpConfig, MessageOperation.Set);
-            var stream = new DataStreamWriter(1280);
+            var stream = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
             stream.WriteBool(dhcpEnabled);
             stream.WriteUInt32(ToUInt32(ipAddress));
             stream.WriteUInt32(ToUInt32(ipSubnetMask));

@@ -55,7 +55,7 @@ namespace Configurator.Core.Protocol.Objects.Pump
         public ProtocolMessage SetControlInput(PumpControlInput input)
         {
             var message = Build((byte)Attribute.ControlInput, MessageOperation.Set);
-            var stream = new DataStreamWriter(1280);
+            var stream = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
 
             stream.WriteUInt8Enum(input);
             message.Data = stream.Data;
@@ -65,7 +65,7 @@ namespace Configurator.Core.Protocol.Objects.Pump
         public ProtocolMessage SetApplicationSpeed(int speedDrpm)
         {
             var message = Build((byte)Attribute.ApplicationSpeed, MessageOperation.Set);
-            var stream = new DataStreamWriter(1280);
+            var stream = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
 
             stream.WriteInt32(speedDrpm);
             message.Data = stream.Data;

@@ -48,7 +48,7 @@ namespace Configurator.Core.Protocol.Objects.Pump
         public ProtocolMessage SetEnableLineSpeed(uint enableLineSpeedDrpm)
         {
             var message = Build((byte)Attribute.EnableLineSpeed, MessageOperation.Set);
-            var stream = new DataStreamWriter(1280);
+            var stream = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
 
             stream.WriteUInt32(enableLineSpeedDrpm);
             message.Data = stream.Data;
@@ -64,7 +64,7 @@ namespace Configurator.Core.Protocol.Objects.Pump
         {
             var message =
                 Build((byte)attribute, MessageOperation.Set);
-            var stream = new DataStreamWriter(1280);
+            var stream = new DataStreamWriter(ProtocolMessage.MaximumDataSize);
 
             stream.WriteUInt32(range.MinimumSpeedDrpm);
             stream.WriteUInt32(range.MaximumSpeedDrpm);
