@@ -36,10 +36,10 @@ namespace Configurator.Core.Protocol.Objects.Network
         /// <summary>
         /// _linkStatus bits: 0x01 link, 0x02 port 1, 0x04 port 2, 0x08 IP established.
         /// </summary>
-        public string LinkStatus => (_linkStatus & 0x01) == 0 ? "Disconnected" : "Connected";
-        public string Port1Status => (_linkStatus & 0x02) == 0 ? "Disconnected" : "Connected";
-        public string Port2Status => (_linkStatus & 0x04) == 0 ? "Disconnected" : "Connected";
-        public string IpStatus => (_linkStatus & 0x08) == 0 ? "Not established" : "Established";
+        public string LinkStatus => (_linkStatus & AnybusLinkStatusType.LinkConnected) == 0 ? "Disconnected" : "Connected";
+        public string Port1Status => (_linkStatus & AnybusLinkStatusType.Port1Connected) == 0 ? "Disconnected" : "Connected";
+        public string Port2Status => (_linkStatus & AnybusLinkStatusType.Port2Connected) == 0 ? "Disconnected" : "Connected";
+        public string IpStatus => (_linkStatus & AnybusLinkStatusType.IpEstablished) == 0 ? "Not established" : "Established";
 
         public bool DhcpEnabled => _dhcpEnabled;
         /// <summary>
