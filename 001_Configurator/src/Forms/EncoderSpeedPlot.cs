@@ -90,7 +90,7 @@ namespace Configurator.Forms
 
         public void Plot(StepperMonitorObject.StepperMonitorSpeed speed)
         {
-            Plot((float)speed.ActualSpeedDrpm, (float)speed.TargetSpeedDrpm);
+            Plot(speed.ActualSpeedDrpm, speed.TargetSpeedDrpm);
         }
 
         private void Plot(float actual, float target)

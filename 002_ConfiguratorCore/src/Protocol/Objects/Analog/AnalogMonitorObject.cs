@@ -67,7 +67,7 @@ namespace Configurator.Core.Protocol.Objects.Analog
         public override bool Read(ProtocolMessage message)
         {
             // Only handle Get and Set operations
-            if (message.Operation != (byte) MessageOperation.Get &&
+            if (message.Operation != MessageOperation.Get &&
                 message.Operation != MessageOperation.Set)
             {
                 return false;

@@ -48,7 +48,7 @@ namespace Configurator.Core.Protocol.Objects.Logging
                 return true;
             }
 
-            if (message.Operation != (byte)MessageOperation.Get)
+            if (message.Operation != MessageOperation.Get)
             {
                 return false;
             }

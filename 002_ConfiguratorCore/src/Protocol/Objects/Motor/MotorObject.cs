@@ -52,7 +52,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
         {
             // Only positive acknowledgements to a Get are parsed here; a Nak or a plain request
             // with the same attribute is ignored.
-            if (message.Operation != (byte)MessageOperation.Get || message.Type != MessageType.AckStatus)
+            if (message.Operation != MessageOperation.Get || message.Type != MessageType.AckStatus)
             {
                 return false;
             }

@@ -75,7 +75,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
 
         public override bool Read(ProtocolMessage message)
         {
-            if (message.Operation != (byte) MessageOperation.Get || message.Type != MessageType.AckStatus)
+            if (message.Operation != MessageOperation.Get || message.Type != MessageType.AckStatus)
             {
                 return false;
             }

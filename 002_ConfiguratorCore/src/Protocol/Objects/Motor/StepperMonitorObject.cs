@@ -48,7 +48,7 @@ namespace Configurator.Core.Protocol.Objects.Motor
         public override bool Read(ProtocolMessage message)
         {
             // Only handle Get operations
-            if (message.Operation != (byte) MessageOperation.Get)
+            if (message.Operation != MessageOperation.Get)
             {
                 return false;
             }

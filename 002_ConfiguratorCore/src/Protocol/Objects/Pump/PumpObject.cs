@@ -1,4 +1,3 @@
-using Configurator.Core.Protocol.Objects.Pump;
 using System;
 using System.Collections.Generic;
 using System.Linq;
