@@ -27,9 +27,9 @@ namespace Configurator.Components
         private DeviceObject _deviceObject;
         private BldcEncoderSpeed _frmBldcEncoderSpeed;
         private MotorObject _motorObject;
-        private Configurator.Core.Protocol.Objects.Device.OemDeviceObject _oemDeviceObject;
+        private OemDeviceObject _oemDeviceObject;
         private ProtocolObject _protocolObject;
-        private Configurator.Core.Protocol.Objects.Pump.PumpObject _pumpObject;
+        private PumpObject _pumpObject;
         private StepperEncoderSpeed _frmStepperEncoderSpeed;
 
         private System.ComponentModel.IContainer components;
@@ -92,13 +92,13 @@ namespace Configurator.Components
             _motorObject = registry.GetProtocolObject<MotorObject>();
             _motorObject.RegisterObserver(this);
 
-            _oemDeviceObject = registry.GetProtocolObject<Configurator.Core.Protocol.Objects.Device.OemDeviceObject>();
+            _oemDeviceObject = registry.GetProtocolObject<OemDeviceObject>();
             _oemDeviceObject.RegisterObserver(this);
 
             _protocolObject = registry.GetProtocolObject<ProtocolObject>();
             _protocolObject.RegisterObserver(this);
 
-            _pumpObject = registry.GetProtocolObject<Configurator.Core.Protocol.Objects.Pump.PumpObject>();
+            _pumpObject = registry.GetProtocolObject<PumpObject>();
             _pumpObject.RegisterObserver(this);
         }
 
@@ -127,7 +127,7 @@ namespace Configurator.Components
 
             _sender.SendMessage(_oemDeviceObject.GetAll());
 
-            _sender.SendMessage(_pumpObject.Get(Configurator.Core.Protocol.Objects.Pump.PumpObject.Attribute.CoverStatus));
+            _sender.SendMessage(_pumpObject.Get(PumpObject.Attribute.CoverStatus));
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Configurator.Components
             _sender.SendMessage(_motorObject.Get(MotorObject.Attribute.ActualSpeed));
             // Cover state is polled here as well as requested once on connect, so opening or
             // closing the cover shows up without reconnecting.
-            _sender.SendMessage(_pumpObject.Get(Configurator.Core.Protocol.Objects.Pump.PumpObject.Attribute.CoverStatus));
+            _sender.SendMessage(_pumpObject.Get(PumpObject.Attribute.CoverStatus));
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace Configurator.Components
                 return;
             }
 
-            Configurator.Core.Protocol.Objects.Device.OemDeviceObject oemDevice = protocolObject as Configurator.Core.Protocol.Objects.Device.OemDeviceObject;
+            OemDeviceObject oemDevice = protocolObject as OemDeviceObject;
             if (oemDevice != null)
             {
                 UpdateOemDeviceDetails(oemDevice);
@@ -206,7 +206,7 @@ namespace Configurator.Components
                 return;
             }
 
-            Configurator.Core.Protocol.Objects.Pump.PumpObject pump = protocolObject as Configurator.Core.Protocol.Objects.Pump.PumpObject;
+            PumpObject pump = protocolObject as PumpObject;
             if (pump != null)
             {
                 UpdateCoverStatus(pump);
@@ -265,7 +265,7 @@ namespace Configurator.Components
             lblSpeedValue.Text = string.Format("{0:0.0} RPM {1}", obj.ActualSpeed / 10d, reliable);
         }
 
-        private void UpdateOemDeviceDetails(Configurator.Core.Protocol.Objects.Device.OemDeviceObject obj)
+        private void UpdateOemDeviceDetails(OemDeviceObject obj)
         {
             lblPumpTypeValue.Text = obj.PumpTypeFormatted;
             lblMotorTypeValue.Text = obj.MotorTypeFormatted;
@@ -277,7 +277,7 @@ namespace Configurator.Components
             lblProtocolVersionValue.Text = obj.Version;
         }
 
-        private void UpdateCoverStatus(Configurator.Core.Protocol.Objects.Pump.PumpObject obj)
+        private void UpdateCoverStatus(PumpObject obj)
         {
             lblCoverValue.Text = obj.CoverOpen ? "Open" : "Closed";
         }
