@@ -251,20 +251,20 @@ namespace Configurator.Components
         {
             // MaximumApplicationSpeed arrives in tenths of an RPM, so a raw value of 15000 shows
             // as 1500.0 and the spinner range becomes -1500.0 to 1500.0.
-            var rawSpeed = (float)obj.MaximumApplicationSpeed / 10;
+            var maximumSpeed = (float)obj.MaximumApplicationSpeed / 10;
 
             // A zero maximum leaves the previous limits and range in place rather than collapsing
             // the spinner to a single value of zero.
-            if (rawSpeed == 0)
+            if (maximumSpeed == 0)
             {
                 return;
             }
 
-            lblApplicationSpeedMinValue.Text = string.Format("-{0:0.0}", rawSpeed);
-            lblApplicationSpeedMaxValue.Text = string.Format("{0:0.0}", rawSpeed);
+            lblApplicationSpeedMinValue.Text = string.Format("-{0:0.0}", maximumSpeed);
+            lblApplicationSpeedMaxValue.Text = string.Format("{0:0.0}", maximumSpeed);
 
-            txtApplicationSpeed.Minimum = (decimal)(-rawSpeed);
-            txtApplicationSpeed.Maximum = (decimal)rawSpeed;
+            txtApplicationSpeed.Minimum = (decimal)(-maximumSpeed);
+            txtApplicationSpeed.Maximum = (decimal)maximumSpeed;
         }
 
         private void ApplicationSpeedSet_OnClick(object sender, EventArgs e)
@@ -291,41 +291,41 @@ namespace Configurator.Components
 
         private void UpdateAcceleration(float accelerationRpmS)
         {
-            var celerationValue = (int)Math.Round(accelerationRpmS);
+            var acceleration = (int)Math.Round(accelerationRpmS);
 
             // A zero reading is shown as the spinner minimum, because assigning 0 to Value would
             // throw when Minimum is 1.
-            if (celerationValue == 0) celerationValue = (int)txtSetAccel.Minimum;
+            if (acceleration == 0) acceleration = (int)txtSetAccel.Minimum;
 
-            lblAccelValue.Text = celerationValue.ToString();
+            lblAccelValue.Text = acceleration.ToString();
             // The label shows the reading as it is; the spinner takes it within its range, since
             // a value outside Minimum..Maximum would throw.
-            txtSetAccel.Value = Math.Max(txtSetAccel.Minimum, Math.Min(txtSetAccel.Maximum, celerationValue));
+            txtSetAccel.Value = Math.Max(txtSetAccel.Minimum, Math.Min(txtSetAccel.Maximum, acceleration));
         }
         private void UpdateDeceleration(float decelerationRpmS)
         {
-            var celerationValue = (int)Math.Round(decelerationRpmS);
+            var deceleration = (int)Math.Round(decelerationRpmS);
 
             // Same rule as for acceleration: zero becomes the spinner minimum so the Value
             // assignment stays within range.
-            if (celerationValue == 0) celerationValue = (int)txtSetDecel.Minimum;
+            if (deceleration == 0) deceleration = (int)txtSetDecel.Minimum;
 
-            lblDecelValue.Text = celerationValue.ToString();
-            txtSetDecel.Value = Math.Max(txtSetDecel.Minimum, Math.Min(txtSetDecel.Maximum, celerationValue));
+            lblDecelValue.Text = deceleration.ToString();
+            txtSetDecel.Value = Math.Max(txtSetDecel.Minimum, Math.Min(txtSetDecel.Maximum, deceleration));
         }
 
         private void BtnSetAccel_Click(object sender, EventArgs e)
         {
-            var accelerationRpm = (float)txtSetAccel.Value;
+            var accelerationRpmS = (float)txtSetAccel.Value;
 
-            _sender.SendMessage(_motorObject.SetAcceleration(accelerationRpm));
+            _sender.SendMessage(_motorObject.SetAcceleration(accelerationRpmS));
             _sender.SendMessage(_motorObject.Get(MotorObject.Attribute.Acceleration));
         }
         private void BtnSetDecel_Click(object sender, EventArgs e)
         {
-            var decelerationRpm = (float)txtSetDecel.Value;
+            var decelerationRpmS = (float)txtSetDecel.Value;
 
-            _sender.SendMessage(_motorObject.SetDeceleration(decelerationRpm));
+            _sender.SendMessage(_motorObject.SetDeceleration(decelerationRpmS));
             _sender.SendMessage(_motorObject.Get(MotorObject.Attribute.Deceleration));
         }
     }

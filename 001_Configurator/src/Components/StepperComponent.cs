@@ -147,15 +147,15 @@ namespace Configurator.Components
         {
             // NumericUpDown limits the value to 1 through 5000, so the float and uint casts below
             // cannot go negative or overflow.
-            float set = (float)txtSetAcceleration.Value;
-            _sender.SendMessage(_motorStepperObject.SetAcceleration(set));
+            float acceleration = (float)txtSetAcceleration.Value;
+            _sender.SendMessage(_motorStepperObject.SetAcceleration(acceleration));
             _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.Acceleration));
         }
 
         private void SetDeceleration_OnClick(object sender, EventArgs e)
         {
-            uint set = (uint)txtSetDeceleration.Value;
-            _sender.SendMessage(_motorStepperObject.SetDeceleration(set));
+            uint deceleration = (uint)txtSetDeceleration.Value;
+            _sender.SendMessage(_motorStepperObject.SetDeceleration(deceleration));
             _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.Deceleration));
         }
 
@@ -163,13 +163,13 @@ namespace Configurator.Components
         {
             // A value of -1 means nothing is selected, which happens before any torque targets
             // have arrived.
-            int set = lstTorqueIndex.SelectedIndex;
-            if (set < 0)
+            int index = lstTorqueIndex.SelectedIndex;
+            if (index < 0)
             {
                 return;
             }
 
-            _sender.SendMessage(_motorStepperObject.SetTorqueIndex((byte)set));
+            _sender.SendMessage(_motorStepperObject.SetTorqueIndex((byte)index));
             _sender.SendMessage(_motorStepperObject.Get(MotorStepperObject.Attribute.TorqueIndex));
         }
 
