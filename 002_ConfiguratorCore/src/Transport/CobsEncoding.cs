@@ -40,7 +40,7 @@ namespace Configurator.Core.Transport
                    continue;
                 }
 
-                // Terminating the frame due to the theoretical maxmimum amount of '1 to 254' data bytes without a 0
+                // Terminating the frame due to the theoretical maximum amount of '1 to 254' data bytes without a 0
                 // Start a new frame just in case
                 PlaceCode();
             }

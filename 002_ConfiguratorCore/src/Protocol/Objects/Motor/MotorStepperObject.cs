@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Configurator.Core.Protocol.Objects.Motor
 {
     /// <summary>
-    /// This+Object allows the user to control (receive/send) associated command 
+    /// This object allows the user to control (receive/send) associated command 
     /// and data.  These settings allow the user to distinguish control 
     /// between torque, speed, and simple RPM.  
     /// 

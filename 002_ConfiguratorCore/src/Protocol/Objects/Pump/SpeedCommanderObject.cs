@@ -37,9 +37,6 @@ namespace Configurator.Core.Protocol.Objects.Pump
 
         public SpeedCommanderObject() : base(MessageObject.SpeedCommander, 0x01)
         {
-            // Created here because it is a class-type field that ReadEnableLineSpeedLimits writes
-            // into, and it would otherwise be null.
-            EnableLineSpeedLimits = new SpeedLimits() {MinimumSpeedDrpm = 0, MaximumSpeedDrpm = 0};
         }
 
         public ProtocolMessage Get(Attribute attribute) => Build((byte)attribute, MessageOperation.Get);
