@@ -10,8 +10,8 @@ namespace Configurator.Core.Protocol.Utility
         public static string Format(this IEnumerable<byte> data)
         {
             // Each byte is shown as two hex digits. For example, 0x0A becomes [0A].
-            var sb = data.Select(d => $"{d:X2}");
-            return $"[{string.Join(", ", sb)}]";
+            var hex = data.Select(d => $"{d:X2}");
+            return $"[{string.Join(", ", hex)}]";
         }
 
         public static string Format(this ProtocolMessage message)
