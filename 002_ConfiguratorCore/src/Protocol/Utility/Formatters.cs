@@ -21,7 +21,7 @@ namespace Configurator.Core.Protocol.Utility
             var statusMessage = message.Type == MessageType.AckStatus || message.Type == MessageType.NakStatus;
             var formattedStatus = statusMessage ? $" ({message.Status:G};{message.StatusCode})" : "";
 
-            var statusClass = message.Type == MessageType.Reserved;
+            var statusClass = message.Type == MessageType.Request;
             var formattedClass = statusClass
                 ? $" ({message.Object}, {message.Instance}, {message.Attribute}, {message.Operation:G};{message.OperationCode})"
                 : "";
